@@ -1,6 +1,8 @@
 using Microsoft.Extensions.Logging;
 using Plugin.MauiMTAdmob;
+#if ANDROID
 using CamisaChelsea.Platforms.Android;
+#endif
 using Microsoft.Extensions.DependencyInjection;
 
 namespace CamisaChelsea;
@@ -24,8 +26,10 @@ public static class MauiProgram
                 fonts.AddFont("PremierLeague2024.ttf", "PL2024");
             });
 
+#if ANDROID
         // Registre a implementação concreta da interface
         builder.Services.AddSingleton<IScreenshotService, ScreenshotService>();
+#endif
 
         return builder.Build();
     }
