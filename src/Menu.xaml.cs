@@ -15,10 +15,10 @@ public partial class Menu : ContentPage
         InitializeComponent();
         year = ano;
         language = idioma;
-        // This runs after InitializeComponent, so it replaces any value the picker handler stored
-        // while the XAML loaded. For seasons up to 2019 the picker is hidden, so every kit page
-        // gets this default.
-        font = "Premiere League";
+        // Starts from the picker's shown choice: setting SelectedIndex to the index it already has
+        // raises no SelectedIndexChanged. For seasons up to 2019 the picker is hidden, and their
+        // kit pages ignore the font.
+        font = PickerFont.SelectedItem.ToString();
 
         // The lettering choice is offered only from the 2020 season on; 2019 gives false.
         if (year > 2019)

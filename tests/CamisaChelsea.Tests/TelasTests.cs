@@ -85,6 +85,18 @@ public class TelasTests
     }
 
     [Fact]
+    public void LetraDaCamisaEAEscolhidaNoMenu()
+    {
+        var telefone = Liga("en-US", "tap 2024/2025", "tap Home");
+        Assert.Contains("entry 2 \"10\" #FFFFFF font Chelsea24 350", telefone.Tela());
+
+        telefone.Executa("tap Back");
+        telefone.Executa("choose Premiere League");
+        telefone.Executa("tap Home");
+        Assert.Contains("entry 2 \"10\" #FFFFFF font PL2024 350", telefone.Tela());
+    }
+
+    [Fact]
     public void SalvarMostraOPapelDeParedeEAvisaNaLinguaDaTela()
     {
         var telefone = Liga("es-ES", "tap 2024/2025", "tap Local", "type 1 FERNANDO", "type 2 9", "tap Guardar");
