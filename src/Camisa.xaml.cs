@@ -76,18 +76,21 @@ public partial class Camisa : ContentPage
         #endif
              // Esperar um pouco para garantir que as alterações fossem aplicadas
         await Task.Delay(10);
+        bool salvo = false;
         #if ANDROID || IOS
             if (await RequestStoragePermissions())
             {
                 byte[] imageData = await _screenshotService.CaptureScreenshotAsync();
                 string fileName = $"screenshot_{DateTime.Now:yyyyMMdd_HHmmss}.jpg";
                 await _screenshotService.SaveImageToGallery(imageData, fileName);
+                salvo = true;
             }
         #endif
         Btn_Share.IsVisible = true;
         Btn_Voltar.IsVisible = true;
         admob.IsVisible = true;
-        await DisplayAlert("Sucesss", sucessMessage, "OK");
+        if (salvo)
+            await DisplayAlert("Sucesss", sucessMessage, "OK");
         CrossMauiMTAdmob.Current.ShowInterstitial();
     }
 

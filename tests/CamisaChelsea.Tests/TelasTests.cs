@@ -97,7 +97,7 @@ public class TelasTests
     }
 
     [Fact]
-    public void SalvarMostraOPapelDeParedeEAvisaNaLinguaDaTela()
+    public void SalvarMostraOPapelDeParedeENaoAvisaSucessoSemSalvar()
     {
         var telefone = Liga("es-ES", "tap 2024/2025", "tap Local", "type 1 FERNANDO", "type 2 9", "tap Guardar");
 
@@ -108,7 +108,7 @@ public class TelasTests
         Assert.DoesNotContain("button \"Guardar\"", tela);
         Assert.Contains("button \"Compartir\"", tela);
         Assert.Contains("button \"Volver\"", tela);
-        Assert.Contains("alert \"Sucesss\": Fondo de pantalla guardado en la galería con éxito. [OK]", saida.ToString());
+        Assert.DoesNotContain("Sucesss", saida.ToString());
     }
 
     [Fact]
