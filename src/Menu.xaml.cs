@@ -1,3 +1,5 @@
+using CamisaChelsea.Resources;
+
 namespace CamisaChelsea;
 
 public partial class Menu : ContentPage
@@ -161,19 +163,18 @@ public partial class Menu : ContentPage
 
     private async void btnHome_Clicked(object sender, EventArgs e)
     {
-        // Kit number: 1 is home, 2 away, 3 third. The font is read at click time, so a later
-        // picker change reaches the next page.
-        await Navigation.PushAsync(new Camisa(year, language, 1, font));
+        // The font is read at click time, so a later picker change reaches the next page.
+        await Navigation.PushAsync(new Camisa(year, language, (int)TipoCamisa.Titular, font));
     }
 
     private async void btnAway_Clicked(object sender, EventArgs e)
     {
-        await Navigation.PushAsync(new Camisa(year, language, 2, font));
+        await Navigation.PushAsync(new Camisa(year, language, (int)TipoCamisa.Away, font));
     }
 
     private async void btnThird_Clicked(object sender, EventArgs e)
     {
-        await Navigation.PushAsync(new Camisa(year, language, 3, font));
+        await Navigation.PushAsync(new Camisa(year, language, (int)TipoCamisa.Third, font));
     }
 
     private async void BotaoVoltar_Clicked(object sender, EventArgs e)
